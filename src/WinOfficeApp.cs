@@ -1,5 +1,4 @@
 using NPOI.XWPF.UserModel;
-using Spire.Doc.Fields;
 using System;
 using System.Collections.Generic;
 using System.IO;
