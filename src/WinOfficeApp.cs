@@ -22,32 +22,19 @@ namespace WinOfficeApp
         /// <returns></returns>
         public List<UserInfo> GetWordTable(string Path)
         {
-			MessageBox.Show("In GetWordTable()", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			XWPFDocument document = new XWPFDocument(); // 创建一个新的 XWPFDocument 对象，用于处理 Word 文档
 
 			List<UserInfo> vs_list = new List<UserInfo>();
             try
             {
-				// 弹出消息框，显示当前操作路径
-				MessageBox.Show($"Path={Path}","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-
 				using (FileStream filestream = new FileStream(Path, FileMode.Open, FileAccess.ReadWrite))
 				{
-					// 弹出消息框，显示正在操作文档
-					MessageBox.Show("In using","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-
 					XWPFDocument docx = new XWPFDocument(filestream);
 					// Row 0 is treated as a header. The loop reads rows 1 to Count-1 through i +
 					// 1, so a table with only a header yields an empty list.
 					for (int i = 0; i < docx.Tables[0].Rows.Count - 1; i++)
 					{
-						// 弹出消息框，显示正在遍历行
-						MessageBox.Show($"In for 1","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-
 						XWPFTableRow row = docx.Tables[0].Rows[i + 1];
-
-						// 弹出消息框，显示当前行的内容
-						MessageBox.Show($"XWPFTableRow={row.GetTableCells()[1]?.ToString()}","Warning",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 
 						if (row == null)
 						{
@@ -58,9 +45,6 @@ namespace WinOfficeApp
 						// UserName and column 3 to the password cell.
 						for (int j = 0; j < row.GetTableCells().Count - 1; j++)
 						{
-							// 弹出消息框，显示正在遍历单元格
-							MessageBox.Show($"In for 2", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-
 							XWPFTableCell cell = row.GetTableCells()[j + 1];						
 							switch (j + 1)
 							{
@@ -130,12 +114,17 @@ namespace WinOfficeApp
                         // indexing throws.
                         UserInfo userInfo = userInfos[i];
                         //填空缺少的标签或内容
-                        for (int j = 0; j < table.Rows[i].GetTableCells().Count - 1; j++)
+                        for (int j = 0; j < table.Rows[i + 1].GetTableCells().Count - 1; j++)
                         {
                             int index = j + 1;
                             switch (index)
                             {
                                 case 3:
+									XWPFParagraph par = table.GetRow(i + 1).GetCell(j + 1).Paragraphs[0];
+									if (!string.IsNullOrEmpty(par.Text))
+									{
+										par.ReplaceText(par.Text, "");
+									}
 									table.GetRow(i + 1).GetCell(j + 1).SetText(userInfo.Password);
 									break;
                             }

@@ -79,7 +79,7 @@ namespace WinOfficeApp
         {
             string path = MakeWord("序号,主机,用户名,密码", "1,h1,u1,p1", "2,h2,u2,p2");
             List<UserInfo> list = null;
-            CloseBoxes(() => list = new WordHelper().GetWordTable(path));
+            Assert.Empty(CloseBoxes(() => list = new WordHelper().GetWordTable(path)));
             Assert.Equal(new[] { "h1:u1", "h2:u2" }, list.Select(u => $"{u.host}:{u.UserName}"));
             Assert.All(list, u => Assert.Null(u.Password));
             Assert.Equal("序号,主机,用户名,密码;1,h1,u1,;2,h2,u2,", ReadWord(path));
@@ -99,6 +99,7 @@ namespace WinOfficeApp
             string path = MakeWord("序号,主机,用户名,密码", "1,h1,u1,", "2,h2,u2,");
             List<UserInfo> list = new List<UserInfo> { new UserInfo { Password = "pw1" }, new UserInfo { Password = "pw2" } };
             new WordHelper().SetWord(path, list);
+            new WordHelper().SetWord(path, list); // 再写一次：替换，不追加
             Assert.Equal("序号,主机,用户名,密码;1,h1,u1,pw1;2,h2,u2,pw2", ReadWord(path));
         }
 
