@@ -116,8 +116,7 @@ namespace WinOfficeApp
                         //填空缺少的标签或内容
                         for (int j = 0; j < table.Rows[i + 1].GetTableCells().Count - 1; j++)
                         {
-                            int index = j + 1;
-                            switch (index)
+                            switch (j + 1)
                             {
                                 case 3:
 									XWPFParagraph par = table.GetRow(i + 1).GetCell(j + 1).Paragraphs[0];
