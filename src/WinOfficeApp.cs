@@ -58,7 +58,7 @@ namespace WinOfficeApp
 									// Only the first paragraph of the password cell is cleared,
 									// and its text is not copied into the model, so Password stays
 									// null in the returned list.
-									XWPFParagraph par = docx.Tables[0].Rows[i + 1].GetCell(j + 1).Paragraphs[0];
+									XWPFParagraph par = cell.Paragraphs[0];
 									if (!string.IsNullOrEmpty(par.Text))
 									{
 										par.ReplaceText(par.Text, "");
